@@ -1,0 +1,8 @@
+namespace Tool.Models
+{
+    internal class Endpoint
+    {
+        public string Host { get; set; }
+        public string Path { get; set; }
+    }
+}

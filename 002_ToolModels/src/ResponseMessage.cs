@@ -1,0 +1,10 @@
+using System;
+namespace Tool.Models
+{
+    internal class ResponseMessage
+    {
+        public int Type { get; set; }
+
+        public string Msg { get; set; }
+    }
+}

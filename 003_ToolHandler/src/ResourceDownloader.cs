@@ -1,0 +1,166 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using Tool.Common;
+using Tool.DataAccess;
+using Tool.Models;
+using RestSharp;
+using Tool.Service;
+
+namespace Tool.Handler {
+    /// <summary>
+    /// 下载
+    /// </summary>
+    internal class ResourceDownloader {
+        #region 下载
+
+        /// <summary>
+        /// 下载
+        /// </summary>
+        internal static void Download(Action<ProgressMessage> report) {
+            int pageSize = PageSizes.A(AppPaths.G3);
+
+            if (AppPaths.G9 == DownloadMode.Hyp) {
+                if (AppPaths.G17) {
+                    Generate.BgImg(report, pageSize);
+                }
+                Generate.Picture(report, pageSize);
+                Generate.File(report, pageSize);
+                return;
+            }
+            Generate.Script(report, pageSize);
+            Generate.Picture(report, pageSize);
+            Generate.BgImg(report, pageSize);
+            Generate.Font(report, pageSize);
+            Generate.Flash(report, pageSize);
+            Generate.File(report, pageSize);
+        }
+
+        #endregion
+
+        private static readonly DownloadRepository Da = new DownloadRepository();
+
+        #region 批量生成下载列表
+
+        protected class Generate {
+            /// <summary>
+            /// 脚本
+            /// </summary>
+            internal static void Script(Action<ProgressMessage> report, int pageSize) {
+                DownloadLog.Msg(report, ContentTypes.Vx + ErrorMessages.Fl);
+             
+                var scripts = Da.GetList<ScriptSource>().Select(p => p.ScriptUrl).Distinct(StringComparers.Sc).Select(url => new ScriptItem() {ScriptUrlGuid = Guid.NewGuid(), ObjectUrl = url, CreateDate = DateTime.Now}).ToList();
+
+                DownloadLog.Msg(report, ContentTypes.Aa + ErrorMessages.Fl);
+
+                Down.Start(scripts, ResourceKind.Ai, report, pageSize);
+            }
+
+            /// <summary>
+            /// 静态图片
+            /// </summary>
+            internal static void Picture(Action<ProgressMessage> report, int pageSize) {
+                DownloadLog.Msg(report, ContentTypes.Vx + ErrorMessages.Pa);
+               
+                var pictures = Da.GetList<PictureSource>().Select(p => p.PictureUrl).Distinct(StringComparers.Sc).Select(url => new PictureItem() {PictureUrlGuid = Guid.NewGuid(), ObjectUrl = url, CreateDate = DateTime.Now}).ToList();
+
+                DownloadLog.Msg(report, ContentTypes.Aa + ErrorMessages.Pa);
+
+                Down.Start(pictures, ResourceKind.Oi, report, pageSize);
+            }
+
+            /// <summary>
+            /// 背景图片
+            /// </summary>
+            internal static void BgImg(Action<ProgressMessage> report, int pageSize) {
+                DownloadLog.Msg(report, ContentTypes.Vx + ErrorMessages.Rx);
+
+                var bgImgs = Da.GetList<BgImageSource>().Select(p => p.BgImgUrl).Distinct(StringComparers.Sc).Select(url => new BgImageItem() {BgImgUrlGuid = Guid.NewGuid(), ObjectUrl = url, CreateDate = DateTime.Now}).ToList();
+
+                DownloadLog.Msg(report, ContentTypes.Aa + ErrorMessages.Rx);
+
+                Down.Start(bgImgs, ResourceKind.Pi, report, pageSize);
+            }
+
+            /// <summary>
+            /// 字体
+            /// </summary>
+            internal static void Font(Action<ProgressMessage> report, int pageSize) {
+                DownloadLog.Msg(report, ContentTypes.Vx + ErrorMessages.Yh);
+
+                var fonts = Da.GetList<FontSource>().Select(p => p.FontUrl).Distinct(StringComparers.Sc).Select(url => new FontItem() {FontUrlGuid = Guid.NewGuid(), ObjectUrl = url, CreateDate = DateTime.Now}).ToList();
+
+                DownloadLog.Msg(report, ContentTypes.Aa + ErrorMessages.Yh);
+
+                Down.Start(fonts, ResourceKind.Qi, report, pageSize);
+            }
+
+            /// <summary>
+            /// Flash
+            /// </summary>
+            internal static void Flash(Action<ProgressMessage> report, int pageSize) {
+                DownloadLog.Msg(report, ContentTypes.Vx + ErrorMessages.Ed);
+
+                var flashs = Da.GetList<FlashSource>().Select(p => p.FlashUrl).Distinct(StringComparers.Sc).Select(url => new FlashItem() {FlashUrlGuid = Guid.NewGuid(), ObjectUrl = url, CreateDate = DateTime.Now}).ToList();
+
+                DownloadLog.Msg(report, ContentTypes.Aa + ErrorMessages.Ed);
+
+                Down.Start(flashs, ResourceKind.Ri, report, pageSize);
+            }
+
+            /// <summary>
+            /// 文件
+            /// </summary>
+            internal static void File(Action<ProgressMessage> report, int pageSize) {
+                DownloadLog.Msg(report, ContentTypes.Vx + ErrorMessages.Ar);
+
+                var files = Da.GetList<FileItem>();
+
+                DownloadLog.Msg(report, ContentTypes.Aa + ErrorMessages.Ar);
+
+                Down.Start(files, ResourceKind.Si, report, pageSize);
+            }
+        }
+
+        #endregion
+
+        #region 下载
+
+        protected class Down {
+            /// <summary>
+            /// 开始下载
+            /// </summary>
+            internal static void Start<T>(List<T> lists, ResourceKind typeEnum, Action<ProgressMessage> report, int pageSize) where T : class, IDbObject {
+                var isContent = DownloadLog.IsContent(typeEnum);
+                while (true) {
+                    var total = lists.Count;
+                    var downTotal = lists.Count(p => p.IsDown);
+
+                    var downs = lists.Where(p => !p.IsDown).Take(pageSize).ToList();
+                    if (downs.Count == 0) {
+                        break;
+                    }
+                    DownLoad(downs, typeEnum, downTotal, total, report, isContent);
+
+                    downs.ForEach(item => item.IsDown = true);
+                    Da.Updates(downs);
+                }
+            }
+
+            /// <summary>
+            /// 下载
+            /// </summary>
+            internal static void DownLoad<T>(List<T> lists, ResourceKind typeEnum, int downTotal, int total, Action<ProgressMessage> report, bool isContent) where T : class, IDbObject {
+                var number = 0;
+                var typeName = DownloadLog.ToTypeName(typeEnum);
+                DownloadLog.ForEachTask(lists, item => {
+                    var response = HttpFetcher.Grf(item, 0);
+                    DownloadLog.Msg(report, $@"{LinePrefixes.Cp}{typeName}{DownloadLog.ToStatusCodeString(item)}{downTotal + ++number}/{total}：{DownloadLog.ToPathQuery(item.ObjectUrl)}");
+                    return response;
+                }, typeEnum, report, (model, isParse) => { DownloadLog.Msg(report, $@"{LinePrefixes.Xn}{downTotal + ++number}/{total}：{DownloadLog.ToPathQuery(model.ObjectUrl)}"); }, isContent);
+            }
+        }
+
+        #endregion
+    }
+}
