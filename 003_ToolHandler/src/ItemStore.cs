@@ -18,7 +18,7 @@ namespace Tool.Handler {
                 return null;
             }
             try {
-                using (LiteDatabase liteDb = new LiteDatabase(new FileDiskService(AppState.A4), null, AppState.A8[IndexConstants.P])) {
+                using (LiteDatabase liteDb = new LiteDatabase(new ConnectionString { Filename = AppState.A4, Password = AppState.A8[IndexConstants.P] })) {
                     var dbs = liteDb.GetCollection<ItemRecord>(FileNames.A4()).FindAll();
                     return dbs.OrderBy(p => p.Id.ToSqlGuid()).ToList();
                 }

@@ -20,7 +20,7 @@ namespace Tool.Handler {
         internal static void Download(Action<ProgressMessage> report) {
             int pageSize = PageSizes.A(AppPaths.G3);
 
-            if (AppPaths.G9 == DownloadMode.Hyp) {
+            if (AppPaths.G9 == DownloadMode.SiteImage) {
                 if (AppPaths.G17) {
                     Generate.BgImg(report, pageSize);
                 }

@@ -16,7 +16,7 @@ namespace Tool.Handler {
                 return null;
             }
             try {
-                using (LiteDatabase liteDb = new LiteDatabase(new FileDiskService(AppState.A3), null, AppState.A6)) {
+                using (LiteDatabase liteDb = new LiteDatabase(new ConnectionString { Filename = AppState.A3, Password = AppState.A6 })) {
                     var dbs = liteDb.GetCollection<SettingsRecord>(FileNames.A3()).FindAll();
                     var tempModel = dbs.FirstOrDefault();
                     if (string.IsNullOrWhiteSpace(tempModel?.S)) {

@@ -1,7 +1,7 @@
 using System;
 namespace Tool.Models
 {
-    internal class ResponseMessage
+    internal class ProgressMessage
     {
         public int Type { get; set; }
 

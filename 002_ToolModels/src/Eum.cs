@@ -1,0 +1,9 @@
+namespace Tool.Models
+{
+    /// <summary>
+    /// An error entry of BulkOperations; nothing reads its members yet.
+    /// </summary>
+    internal class Eum
+    {
+    }
+}

@@ -1,0 +1,68 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using DwrUi.Forms;
+using Tool.Common;
+using Tool.MainForm;
+using Xunit;
+
+namespace Tool.Tests {
+    public class RunDialogTests {
+        static T Field<T>(Run run, string name) => (T)typeof(Run).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(run);
+
+        /// <summary>
+        /// Clicks the handler and gives back the texts of the toasts that it showed.
+        /// </summary>
+        static List<string> Click(Run run, string handler) {
+            List<string> toasts = new List<string>();
+            Timer timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) => toasts.AddRange(Application.OpenForms.OfType<Toast>().Select(t => t.Text).Where(t => !toasts.Contains(t)));
+            timer.Start();
+            typeof(Run).GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(run, new object[] { run, EventArgs.Empty });
+            timer.Dispose();
+            return toasts;
+        }
+
+        [Fact]
+        public void SavedPathsAndCountShowWhenReopened() {
+            string folder = TestData.Start();
+            string words = Path.Combine(Path.GetTempPath(), "words.txt");
+            string program = Path.Combine(Path.GetTempPath(), "after.bat");
+            File.WriteAllText(words, "a");
+            File.WriteAllText(program, "echo");
+            using (Run run = new Run()) {
+                Field<TextBox>(run, "txtPath1").Text = words;
+                Field<ComboBox>(run, "cbxNum").SelectedIndex = 3;
+                Assert.Equal(new[] { Wa.Tx }, Click(run, "btnSave_Click"));
+                Field<ComboBox>(run, "cbxNum").SelectedIndex = 4;
+                Assert.Equal(new[] { Wa.Tx }, Click(run, "btnSave_Click"));
+                Field<TextBox>(run, "tbxProg").Text = program;
+                Assert.Equal(new[] { Wa.Tx }, Click(run, "btnProgSave_Click"));
+            }
+            using (Run run = new Run()) {
+                Assert.Equal(words, Field<TextBox>(run, "txtPath1").Text);
+                Assert.Equal("", Field<TextBox>(run, "txtPath2").Text);
+                Assert.Equal(4, Field<ComboBox>(run, "cbxNum").SelectedValue);
+                Assert.Equal(program, Field<TextBox>(run, "tbxProg").Text);
+            }
+        }
+
+        [Fact]
+        public void APathToNoFileIsRefusedAndNothingIsStored() {
+            TestData.Start();
+            using (Run run = new Run()) {
+                run.Show();
+                TextBox path2 = Field<TextBox>(run, "txtPath2");
+                path2.Text = "/no/such/file.txt";
+                Assert.Equal(new[] { Tg.Ek }, Click(run, "btnSave_Click"));
+                Assert.True(path2.Focused);
+            }
+            using (Run run = new Run()) {
+                Assert.Equal("", Field<TextBox>(run, "txtPath2").Text);
+            }
+        }
+    }
+}
