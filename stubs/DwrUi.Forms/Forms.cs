@@ -18,6 +18,7 @@ namespace DwrUi.Forms {
         /// </summary>
         public static Toast MakeText(IWin32Window owner, string text, int ms) {
             Toast toast = new Toast {
+                Owner = owner as Form,
                 Text = text,
                 FormBorderStyle = FormBorderStyle.None,
                 StartPosition = FormStartPosition.CenterParent,
