@@ -5,7 +5,7 @@ using Tool.Models;
 
 namespace Tool.Common {
     /// <summary>
-    /// 路径与下载设置，取自 Tool.exe.config
+    /// 路径与下载设置；G3、G9、G17 取自 Tool.exe.config
     /// </summary>
     internal class AppPaths {
         /// <summary>
