@@ -2,6 +2,7 @@ using System;
 using System.Linq;
 using System.Security.Cryptography;
 using System.Text;
+using DwrUtility;
 
 namespace Tool.Common {
     /// <summary>
@@ -11,7 +12,7 @@ namespace Tool.Common {
         /// <summary>
         /// MD5，32 位小写十六进制
         /// </summary>
-        internal static string Md5(string text) => Md5(Encoding.UTF8.GetBytes(text));
+        internal static string Md5(string text) => text.ToMd5();
 
         /// <summary>
         /// MD5，32 位小写十六进制
