@@ -51,6 +51,28 @@ namespace Tool.Tests {
         }
 
         [Fact]
+        public void BrowsingAgainOpensInTheChosenFilesFolder() {
+            TestData.Start();
+            string folder = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "chosen")).FullName;
+            File.WriteAllText(Path.Combine(folder, "words.txt"), "a");
+            string shown = null;
+            Timer timer = new Timer { Interval = 200 };
+            timer.Tick += (s, e) => {
+                foreach (Form dialog in Application.OpenForms.OfType<Form>().Where(f => !(f is Run)).ToList()) {
+                    shown = dialog.Controls.Cast<Control>().First(c => c.GetType().Name == "DirComboBox").Text;
+                    dialog.Close();
+                }
+            };
+            using (Run run = new Run()) {
+                Field<TextBox>(run, "txtPath1").Text = Path.Combine(folder, "words.txt");
+                timer.Start();
+                typeof(Run).GetMethod("btnFoeld1_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(run, new object[] { run, EventArgs.Empty });
+                timer.Dispose();
+            }
+            Assert.Equal("chosen", shown);
+        }
+
+        [Fact]
         public void APathToNoFileIsRefusedAndNothingIsStored() {
             TestData.Start();
             using (Run run = new Run()) {

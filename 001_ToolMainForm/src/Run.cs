@@ -70,10 +70,10 @@ namespace Tool.MainForm
         }
         private void Sel(TextBox tbx, string t, string e)
         {
-            // An empty box falls back to E.D5 so the file dialog always gets a starting folder.
-            // Path.GetFullPath throws on a path with invalid characters, so a bad typed path fails
-            // here before the dialog opens.
+            // The dialog starts in the chosen file's folder; an empty box, or a path to no folder or
+            // file (invalid characters included), falls back to E.D5.
             string str = (string.IsNullOrWhiteSpace(tbx.Text.Trim()) ? E.D5 : tbx.Text.Trim());
+            if (!Directory.Exists(str)) str = File.Exists(str) ? Path.GetDirectoryName(Path.GetFullPath(str)) : E.D5;
             using (OpenFileDialog openFileDialog = new OpenFileDialog())
             {
                 openFileDialog.Title = t;
