@@ -66,7 +66,7 @@ namespace Tool.Tests {
             using (Run run = new Run()) {
                 Field<TextBox>(run, "txtPath1").Text = Path.Combine(folder, "words.txt");
                 timer.Start();
-                typeof(Run).GetMethod("btnFoeld1_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(run, new object[] { run, EventArgs.Empty });
+                Click(run, "btnFoeld1_Click");
                 timer.Dispose();
             }
             Assert.Equal("chosen", shown);
