@@ -1,5 +1,3 @@
-using System;
-
 namespace Tool.Common {
     /// <summary>
     /// 下载步骤的前缀
@@ -37,13 +35,6 @@ namespace Tool.Common {
     internal class LinePrefixes {
         internal const string Cp = "已下载";
         internal const string Xn = "下载失败 ";
-    }
-
-    /// <summary>
-    /// 比较
-    /// </summary>
-    internal class StringComparers {
-        internal static readonly StringComparer Sc = StringComparer.Ordinal;
     }
 
     /// <summary>

@@ -49,7 +49,7 @@ namespace Tool.Handler {
             internal static void Script(Action<ProgressMessage> report, int pageSize) {
                 DownloadLog.Msg(report, ContentTypes.Vx + ErrorMessages.Fl);
              
-                var scripts = Da.GetList<ScriptSource>().Select(p => p.ScriptUrl).Distinct(StringComparers.Sc).Select(url => new ScriptItem() {ScriptUrlGuid = Guid.NewGuid(), ObjectUrl = url, CreateDate = DateTime.Now}).ToList();
+                var scripts = Da.GetList<ScriptSource>().Select(p => p.ScriptUrl).Distinct(StringComparer.Ordinal).Select(url => new ScriptItem() {ScriptUrlGuid = Guid.NewGuid(), ObjectUrl = url, CreateDate = DateTime.Now}).ToList();
 
                 DownloadLog.Msg(report, ContentTypes.Aa + ErrorMessages.Fl);
 
@@ -62,7 +62,7 @@ namespace Tool.Handler {
             internal static void Picture(Action<ProgressMessage> report, int pageSize) {
                 DownloadLog.Msg(report, ContentTypes.Vx + ErrorMessages.Pa);
                
-                var pictures = Da.GetList<PictureSource>().Select(p => p.PictureUrl).Distinct(StringComparers.Sc).Select(url => new PictureItem() {PictureUrlGuid = Guid.NewGuid(), ObjectUrl = url, CreateDate = DateTime.Now}).ToList();
+                var pictures = Da.GetList<PictureSource>().Select(p => p.PictureUrl).Distinct(StringComparer.Ordinal).Select(url => new PictureItem() {PictureUrlGuid = Guid.NewGuid(), ObjectUrl = url, CreateDate = DateTime.Now}).ToList();
 
                 DownloadLog.Msg(report, ContentTypes.Aa + ErrorMessages.Pa);
 
@@ -75,7 +75,7 @@ namespace Tool.Handler {
             internal static void BgImg(Action<ProgressMessage> report, int pageSize) {
                 DownloadLog.Msg(report, ContentTypes.Vx + ErrorMessages.Rx);
 
-                var bgImgs = Da.GetList<BgImageSource>().Select(p => p.BgImgUrl).Distinct(StringComparers.Sc).Select(url => new BgImageItem() {BgImgUrlGuid = Guid.NewGuid(), ObjectUrl = url, CreateDate = DateTime.Now}).ToList();
+                var bgImgs = Da.GetList<BgImageSource>().Select(p => p.BgImgUrl).Distinct(StringComparer.Ordinal).Select(url => new BgImageItem() {BgImgUrlGuid = Guid.NewGuid(), ObjectUrl = url, CreateDate = DateTime.Now}).ToList();
 
                 DownloadLog.Msg(report, ContentTypes.Aa + ErrorMessages.Rx);
 
@@ -88,7 +88,7 @@ namespace Tool.Handler {
             internal static void Font(Action<ProgressMessage> report, int pageSize) {
                 DownloadLog.Msg(report, ContentTypes.Vx + ErrorMessages.Yh);
 
-                var fonts = Da.GetList<FontSource>().Select(p => p.FontUrl).Distinct(StringComparers.Sc).Select(url => new FontItem() {FontUrlGuid = Guid.NewGuid(), ObjectUrl = url, CreateDate = DateTime.Now}).ToList();
+                var fonts = Da.GetList<FontSource>().Select(p => p.FontUrl).Distinct(StringComparer.Ordinal).Select(url => new FontItem() {FontUrlGuid = Guid.NewGuid(), ObjectUrl = url, CreateDate = DateTime.Now}).ToList();
 
                 DownloadLog.Msg(report, ContentTypes.Aa + ErrorMessages.Yh);
 
@@ -101,7 +101,7 @@ namespace Tool.Handler {
             internal static void Flash(Action<ProgressMessage> report, int pageSize) {
                 DownloadLog.Msg(report, ContentTypes.Vx + ErrorMessages.Ed);
 
-                var flashs = Da.GetList<FlashSource>().Select(p => p.FlashUrl).Distinct(StringComparers.Sc).Select(url => new FlashItem() {FlashUrlGuid = Guid.NewGuid(), ObjectUrl = url, CreateDate = DateTime.Now}).ToList();
+                var flashs = Da.GetList<FlashSource>().Select(p => p.FlashUrl).Distinct(StringComparer.Ordinal).Select(url => new FlashItem() {FlashUrlGuid = Guid.NewGuid(), ObjectUrl = url, CreateDate = DateTime.Now}).ToList();
 
                 DownloadLog.Msg(report, ContentTypes.Aa + ErrorMessages.Ed);
 

@@ -19,7 +19,7 @@ namespace Tool.Handler {
         /// <param name="arr"></param>
         /// <returns></returns>
         static List<string> FilterMatched(string[] arr) {
-            return arr.Where(p => !p.IsWhiteSpace() && Reg.IsMatch(p)).Select(p => p.Trim()).Distinct(StringComparers.Sc).ToList();
+            return arr.Where(p => !p.IsWhiteSpace() && Reg.IsMatch(p)).Select(p => p.Trim()).Distinct(StringComparer.Ordinal).ToList();
         }
 
         /// <summary>
