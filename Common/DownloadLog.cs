@@ -7,7 +7,7 @@ namespace Tool.Common {
     /// 下载日志
     /// </summary>
     internal class DownloadLog {
-        static readonly string[] TypeNames = { ErrorMessages.Fl, ErrorMessages.Pa, ErrorMessages.Rx, ErrorMessages.Yh, ErrorMessages.Ed, ErrorMessages.Ar };
+        static readonly string[] TypeNames = { ResourceNames.Script, ResourceNames.Picture, ResourceNames.BgImage, ResourceNames.Font, ResourceNames.Flash, ResourceNames.File };
 
         /// <summary>
         /// 报告一行
@@ -19,7 +19,7 @@ namespace Tool.Common {
         /// <summary>
         /// 内容是否还需解析（脚本）
         /// </summary>
-        internal static bool IsContent(ResourceKind kind) => kind == ResourceKind.Ai;
+        internal static bool IsContent(ResourceKind kind) => kind == ResourceKind.Script;
 
         /// <summary>
         /// 类型名称

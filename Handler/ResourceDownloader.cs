@@ -47,78 +47,78 @@ namespace Tool.Handler {
             /// 脚本
             /// </summary>
             internal static void Script(Action<ProgressMessage> report, int pageSize) {
-                DownloadLog.Msg(report, ContentTypes.Vx + ErrorMessages.Fl);
+                DownloadLog.Msg(report, DownloadSteps.Read + ResourceNames.Script);
              
                 var scripts = Da.GetList<ScriptSource>().Select(p => p.ScriptUrl).Distinct(StringComparer.Ordinal).Select(url => new ScriptItem() {ScriptUrlGuid = Guid.NewGuid(), ObjectUrl = url, CreateDate = DateTime.Now}).ToList();
 
-                DownloadLog.Msg(report, ContentTypes.Aa + ErrorMessages.Fl);
+                DownloadLog.Msg(report, DownloadSteps.Start + ResourceNames.Script);
 
-                Down.Start(scripts, ResourceKind.Ai, report, pageSize);
+                Down.Start(scripts, ResourceKind.Script, report, pageSize);
             }
 
             /// <summary>
             /// 静态图片
             /// </summary>
             internal static void Picture(Action<ProgressMessage> report, int pageSize) {
-                DownloadLog.Msg(report, ContentTypes.Vx + ErrorMessages.Pa);
+                DownloadLog.Msg(report, DownloadSteps.Read + ResourceNames.Picture);
                
                 var pictures = Da.GetList<PictureSource>().Select(p => p.PictureUrl).Distinct(StringComparer.Ordinal).Select(url => new PictureItem() {PictureUrlGuid = Guid.NewGuid(), ObjectUrl = url, CreateDate = DateTime.Now}).ToList();
 
-                DownloadLog.Msg(report, ContentTypes.Aa + ErrorMessages.Pa);
+                DownloadLog.Msg(report, DownloadSteps.Start + ResourceNames.Picture);
 
-                Down.Start(pictures, ResourceKind.Oi, report, pageSize);
+                Down.Start(pictures, ResourceKind.Picture, report, pageSize);
             }
 
             /// <summary>
             /// 背景图片
             /// </summary>
             internal static void BgImg(Action<ProgressMessage> report, int pageSize) {
-                DownloadLog.Msg(report, ContentTypes.Vx + ErrorMessages.Rx);
+                DownloadLog.Msg(report, DownloadSteps.Read + ResourceNames.BgImage);
 
                 var bgImgs = Da.GetList<BgImageSource>().Select(p => p.BgImgUrl).Distinct(StringComparer.Ordinal).Select(url => new BgImageItem() {BgImgUrlGuid = Guid.NewGuid(), ObjectUrl = url, CreateDate = DateTime.Now}).ToList();
 
-                DownloadLog.Msg(report, ContentTypes.Aa + ErrorMessages.Rx);
+                DownloadLog.Msg(report, DownloadSteps.Start + ResourceNames.BgImage);
 
-                Down.Start(bgImgs, ResourceKind.Pi, report, pageSize);
+                Down.Start(bgImgs, ResourceKind.BgImage, report, pageSize);
             }
 
             /// <summary>
             /// 字体
             /// </summary>
             internal static void Font(Action<ProgressMessage> report, int pageSize) {
-                DownloadLog.Msg(report, ContentTypes.Vx + ErrorMessages.Yh);
+                DownloadLog.Msg(report, DownloadSteps.Read + ResourceNames.Font);
 
                 var fonts = Da.GetList<FontSource>().Select(p => p.FontUrl).Distinct(StringComparer.Ordinal).Select(url => new FontItem() {FontUrlGuid = Guid.NewGuid(), ObjectUrl = url, CreateDate = DateTime.Now}).ToList();
 
-                DownloadLog.Msg(report, ContentTypes.Aa + ErrorMessages.Yh);
+                DownloadLog.Msg(report, DownloadSteps.Start + ResourceNames.Font);
 
-                Down.Start(fonts, ResourceKind.Qi, report, pageSize);
+                Down.Start(fonts, ResourceKind.Font, report, pageSize);
             }
 
             /// <summary>
             /// Flash
             /// </summary>
             internal static void Flash(Action<ProgressMessage> report, int pageSize) {
-                DownloadLog.Msg(report, ContentTypes.Vx + ErrorMessages.Ed);
+                DownloadLog.Msg(report, DownloadSteps.Read + ResourceNames.Flash);
 
                 var flashs = Da.GetList<FlashSource>().Select(p => p.FlashUrl).Distinct(StringComparer.Ordinal).Select(url => new FlashItem() {FlashUrlGuid = Guid.NewGuid(), ObjectUrl = url, CreateDate = DateTime.Now}).ToList();
 
-                DownloadLog.Msg(report, ContentTypes.Aa + ErrorMessages.Ed);
+                DownloadLog.Msg(report, DownloadSteps.Start + ResourceNames.Flash);
 
-                Down.Start(flashs, ResourceKind.Ri, report, pageSize);
+                Down.Start(flashs, ResourceKind.Flash, report, pageSize);
             }
 
             /// <summary>
             /// 文件
             /// </summary>
             internal static void File(Action<ProgressMessage> report, int pageSize) {
-                DownloadLog.Msg(report, ContentTypes.Vx + ErrorMessages.Ar);
+                DownloadLog.Msg(report, DownloadSteps.Read + ResourceNames.File);
 
                 var files = Da.GetList<FileItem>();
 
-                DownloadLog.Msg(report, ContentTypes.Aa + ErrorMessages.Ar);
+                DownloadLog.Msg(report, DownloadSteps.Start + ResourceNames.File);
 
-                Down.Start(files, ResourceKind.Si, report, pageSize);
+                Down.Start(files, ResourceKind.File, report, pageSize);
             }
         }
 
@@ -155,9 +155,9 @@ namespace Tool.Handler {
                 var typeName = DownloadLog.ToTypeName(typeEnum);
                 DownloadLog.ForEachTask(lists, item => {
                     var response = HttpFetcher.Grf(item, 0);
-                    DownloadLog.Msg(report, $@"{LinePrefixes.Cp}{typeName}{DownloadLog.ToStatusCodeString(item)}{downTotal + ++number}/{total}：{DownloadLog.ToPathQuery(item.ObjectUrl)}");
+                    DownloadLog.Msg(report, $@"{LinePrefixes.Downloaded}{typeName}{DownloadLog.ToStatusCodeString(item)}{downTotal + ++number}/{total}：{DownloadLog.ToPathQuery(item.ObjectUrl)}");
                     return response;
-                }, typeEnum, report, (model, isParse) => { DownloadLog.Msg(report, $@"{LinePrefixes.Xn}{downTotal + ++number}/{total}：{DownloadLog.ToPathQuery(model.ObjectUrl)}"); }, isContent);
+                }, typeEnum, report, (model, isParse) => { DownloadLog.Msg(report, $@"{LinePrefixes.Failed}{downTotal + ++number}/{total}：{DownloadLog.ToPathQuery(model.ObjectUrl)}"); }, isContent);
             }
         }
 

@@ -68,8 +68,8 @@ namespace Tool.Handler {
 
         #endregion
 
-        private static readonly string NameStr = ErrorMessages.Dq;
-        private static readonly string AttrStr = ErrorMessages.Cb;
+        private static readonly string NameStr = ResourceNames.NamePattern;
+        private static readonly string AttrStr = ResourceNames.AttrPattern;
 
         /// <summary>
         /// 匹配一个

@@ -69,8 +69,8 @@ namespace Tool.Tests {
             List<string> lines = Download();
 
             Assert.Equal(18, lines.Count);
-            Assert.Contains($"{LinePrefixes.Cp}{ErrorMessages.Fl} [200] 1/1：/a.js", lines);
-            Assert.Contains($"{LinePrefixes.Cp}{ErrorMessages.Ar} [200] 1/1：/f.zip", lines);
+            Assert.Contains($"{LinePrefixes.Downloaded}{ResourceNames.Script} [200] 1/1：/a.js", lines);
+            Assert.Contains($"{LinePrefixes.Downloaded}{ResourceNames.File} [200] 1/1：/f.zip", lines);
             AssertSaved(da.GetList<ScriptItem>().Single(), bodies["/a.js"]);
             AssertSaved(da.GetList<PictureItem>().Single(), bodies["/b.png"]);
             AssertSaved(da.GetList<BgImageItem>().Single(), bodies["/c.png"]);
@@ -84,10 +84,10 @@ namespace Tool.Tests {
         [Fact]
         public void ImageModeFetchesPicturesAndFilesAndBackgroundsOnlyWhenAsked() {
             AppPaths.G9 = DownloadMode.SiteImage;
-            Assert.Equal(new[] { "/b.png", "/f.zip" }, Download().Where(p => p.StartsWith(LinePrefixes.Cp)).Select(p => p.Split('：')[1]));
+            Assert.Equal(new[] { "/b.png", "/f.zip" }, Download().Where(p => p.StartsWith(LinePrefixes.Downloaded)).Select(p => p.Split('：')[1]));
 
             AppPaths.G17 = true;
-            Assert.Equal(new[] { "/c.png", "/b.png" }, Download().Where(p => p.StartsWith(LinePrefixes.Cp)).Select(p => p.Split('：')[1]));
+            Assert.Equal(new[] { "/c.png", "/b.png" }, Download().Where(p => p.StartsWith(LinePrefixes.Downloaded)).Select(p => p.Split('：')[1]));
         }
 
         [Fact]
@@ -97,9 +97,9 @@ namespace Tool.Tests {
 
             List<string> lines = Download();
 
-            Assert.Contains($"{LinePrefixes.Cp}{ErrorMessages.Pa} [404] 2/2：/missing.png", lines);
-            Assert.Contains($"{LinePrefixes.Xn}2/3：no-url", lines);
-            Assert.Contains($"{LinePrefixes.Xn}3/3：void(0)", lines);
+            Assert.Contains($"{LinePrefixes.Downloaded}{ResourceNames.Picture} [404] 2/2：/missing.png", lines);
+            Assert.Contains($"{LinePrefixes.Failed}2/3：no-url", lines);
+            Assert.Contains($"{LinePrefixes.Failed}3/3：void(0)", lines);
             PictureItem missing = da.GetList<PictureItem>().Single(p => p.HttpStatusCode == 404);
             Assert.True(missing.IsDown);
             Assert.Null(missing.FileName);
