@@ -112,7 +112,7 @@ namespace Tool.MainForm
             {
                 if (!File.Exists(ph1))
                 {
-                    Toast.MakeText(this, Tg.Dw, 500).ShowDialog();
+                    Toast.MakeText(this, Prompts.Txt1Missing, 500).ShowDialog();
                     txtPath1.Focus();
                     return;
                 }
@@ -122,7 +122,7 @@ namespace Tool.MainForm
             {
                 if (!File.Exists(ph2))
                 {
-                    Toast.MakeText(this, Tg.Ek, 500).ShowDialog();
+                    Toast.MakeText(this, Prompts.Txt2Missing, 500).ShowDialog();
                     txtPath2.Focus();
                     return;
                 }
@@ -131,7 +131,7 @@ namespace Tool.MainForm
             // showing the toast.
             if (!int.TryParse(cbxNum.SelectedValue.ToString().Trim(), out int num))
             {
-                Toast.MakeText(this, Tg.Bb, 500).ShowDialog();
+                Toast.MakeText(this, Prompts.ChooseCount, 500).ShowDialog();
                 cbxNum.Focus();
                 return;
             }
@@ -145,11 +145,11 @@ namespace Tool.MainForm
             // toast.
             if (Da.Upsert(m) > 0)
             {
-                Toast.MakeText(this, Wa.Tx, 500).ShowDialog();
+                Toast.MakeText(this, SuccessPrompts.Saved, 500).ShowDialog();
             }
             else
             {
-                Toast.MakeText(this, Tg.Qb, 500).ShowDialog();
+                Toast.MakeText(this, Prompts.SaveFailed, 500).ShowDialog();
             }
             // The form reloads from the store so the fields show what was actually persisted, not
             // what was typed.
@@ -160,15 +160,15 @@ namespace Tool.MainForm
             // Restoring defaults only refills the fields from Sd. Whether that also changes the
             // stored record depends on Sd; otherwise Save must still be pressed.
             InitData(Da.Sd());
-            Toast.MakeText(this, Tg.Jc, 500).ShowDialog();
+            Toast.MakeText(this, Prompts.DefaultsRestored, 500).ShowDialog();
         }
         private void btnFoeld1_Click(object sender, EventArgs e)
         {
-            Sel(txtPath1, Tg.Nb, Tg.Xn);
+            Sel(txtPath1, Prompts.ChooseTxt, Prompts.TxtFilter);
         }
         private void btnFoeld2_Click(object sender, EventArgs e)
         {
-            Sel(txtPath2, Tg.Nb, Tg.Xn);
+            Sel(txtPath2, Prompts.ChooseTxt, Prompts.TxtFilter);
         }
 
         private void InitPro()
@@ -182,7 +182,7 @@ namespace Tool.MainForm
         }
         private void btnProg_Click(object sender, EventArgs e)
         {
-            Sel(tbxProg, Tg.Ik, Tg.Lo);
+            Sel(tbxProg, Prompts.ChooseProgram, Prompts.ProgramFilter);
         }
         private void btnProgSave_Click(object sender, EventArgs e)
         {
@@ -191,7 +191,7 @@ namespace Tool.MainForm
             {
                 if (!File.Exists(ph1))
                 {
-                    Toast.MakeText(this, Tg.Ah, 500).ShowDialog();
+                    Toast.MakeText(this, Prompts.ProgramMissing, 500).ShowDialog();
                     tbxProg.Focus();
                     return;
                 }
@@ -203,18 +203,18 @@ namespace Tool.MainForm
             };
             if (DaPro.Upsert(m) > 0)
             {
-                Toast.MakeText(this, Wa.Tx, 500).ShowDialog();
+                Toast.MakeText(this, SuccessPrompts.Saved, 500).ShowDialog();
             }
             else
             {
-                Toast.MakeText(this, Tg.Qb, 500).ShowDialog();
+                Toast.MakeText(this, Prompts.SaveFailed, 500).ShowDialog();
             }
             InitData(DaPro.Get());
         }
         private void lblProg_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
             InitData(DaPro.Sd());
-            Toast.MakeText(this, Tg.Jc, 500).ShowDialog();
+            Toast.MakeText(this, Prompts.DefaultsRestored, 500).ShowDialog();
         }
 
         protected override void Dispose(bool disposing)

@@ -36,11 +36,11 @@ namespace Tool.Tests {
             using (Run run = new Run()) {
                 Field<TextBox>(run, "txtPath1").Text = words;
                 Field<ComboBox>(run, "cbxNum").SelectedIndex = 3;
-                Assert.Equal(new[] { Wa.Tx }, Click(run, "btnSave_Click"));
+                Assert.Equal(new[] { SuccessPrompts.Saved }, Click(run, "btnSave_Click"));
                 Field<ComboBox>(run, "cbxNum").SelectedIndex = 4;
-                Assert.Equal(new[] { Wa.Tx }, Click(run, "btnSave_Click"));
+                Assert.Equal(new[] { SuccessPrompts.Saved }, Click(run, "btnSave_Click"));
                 Field<TextBox>(run, "tbxProg").Text = program;
-                Assert.Equal(new[] { Wa.Tx }, Click(run, "btnProgSave_Click"));
+                Assert.Equal(new[] { SuccessPrompts.Saved }, Click(run, "btnProgSave_Click"));
             }
             using (Run run = new Run()) {
                 Assert.Equal(words, Field<TextBox>(run, "txtPath1").Text);
@@ -79,7 +79,7 @@ namespace Tool.Tests {
                 run.Show();
                 TextBox path2 = Field<TextBox>(run, "txtPath2");
                 path2.Text = "/no/such/file.txt";
-                Assert.Equal(new[] { Tg.Ek }, Click(run, "btnSave_Click"));
+                Assert.Equal(new[] { Prompts.Txt2Missing }, Click(run, "btnSave_Click"));
                 Assert.True(path2.Focused);
             }
             using (Run run = new Run()) {
