@@ -71,9 +71,9 @@ namespace Tool.MainForm
         private void Sel(TextBox tbx, string t, string e)
         {
             // The dialog starts in the chosen file's folder; an empty box, or a path to no folder or
-            // file (invalid characters included), falls back to E.D5.
-            string str = (string.IsNullOrWhiteSpace(tbx.Text.Trim()) ? E.D5 : tbx.Text.Trim());
-            if (!Directory.Exists(str)) str = File.Exists(str) ? Path.GetDirectoryName(Path.GetFullPath(str)) : E.D5;
+            // file (invalid characters included), falls back to FileDialogs.StartFolder.
+            string str = (string.IsNullOrWhiteSpace(tbx.Text.Trim()) ? FileDialogs.StartFolder : tbx.Text.Trim());
+            if (!Directory.Exists(str)) str = File.Exists(str) ? Path.GetDirectoryName(Path.GetFullPath(str)) : FileDialogs.StartFolder;
             using (OpenFileDialog openFileDialog = new OpenFileDialog())
             {
                 openFileDialog.Title = t;

@@ -2,12 +2,12 @@ using System;
 
 namespace Tool.Common {
     /// <summary>
-    /// 环境
+    /// 文件对话框
     /// </summary>
-    internal class E {
+    internal class FileDialogs {
         /// <summary>
         /// 文件对话框的起始目录
         /// </summary>
-        internal static string D5 => AppDomain.CurrentDomain.BaseDirectory;
+        internal static string StartFolder => AppDomain.CurrentDomain.BaseDirectory;
     }
 }
