@@ -92,7 +92,7 @@ namespace Tool.MainForm
         {
             // The combo items must be filled before InitData sets SelectedIndex, or the stored
             // index would be out of range and throw.
-            Foc.SetNum(cbxNum);
+            ComboBoxes.SetNum(cbxNum);
             InitData(Da.Get());
         }
 

@@ -5,7 +5,7 @@ namespace Tool.Common {
     /// <summary>
     /// 下拉框
     /// </summary>
-    internal class Foc {
+    internal class ComboBoxes {
         /// <summary>
         /// 填入数量 0 到 10，每项的序号与值相同
         /// </summary>
