@@ -8,6 +8,6 @@ namespace Tool.Common {
         /// <summary>
         /// 序号对应的每页条数
         /// </summary>
-        internal static int A(int index) => Sizes[index];
+        internal static int At(int index) => Sizes[index];
     }
 }

@@ -18,10 +18,10 @@ namespace Tool.Handler {
         /// 下载
         /// </summary>
         internal static void Download(Action<ProgressMessage> report) {
-            int pageSize = PageSizes.A(AppPaths.G3);
+            int pageSize = PageSizes.At(AppPaths.PageSizeIndex);
 
-            if (AppPaths.G9 == DownloadMode.SiteImage) {
-                if (AppPaths.G17) {
+            if (AppPaths.DownloadMode == DownloadMode.SiteImage) {
+                if (AppPaths.BgImgInImageMode) {
                     Generate.BgImg(report, pageSize);
                 }
                 Generate.Picture(report, pageSize);

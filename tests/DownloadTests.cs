@@ -38,8 +38,8 @@ namespace Tool.Tests {
                 bodies[name] = Enumerable.Range(0, 300 + name[1]).Select(i => (byte)(i * name[1])).ToArray();
             }
             TestData.Start();
-            AppPaths.G9 = DownloadMode.AllSite;
-            AppPaths.G17 = false;
+            AppPaths.DownloadMode = DownloadMode.AllSite;
+            AppPaths.BgImgInImageMode = false;
             da.Updates(new List<ScriptSource> { new ScriptSource { ScriptUrl = site + "a.js" }, new ScriptSource { ScriptUrl = site + "a.js" } });
             da.Updates(new List<PictureSource> { new PictureSource { PictureUrl = site + "b.png" } });
             da.Updates(new List<BgImageSource> { new BgImageSource { BgImgUrl = site + "c.png" } });
@@ -83,10 +83,10 @@ namespace Tool.Tests {
 
         [Fact]
         public void ImageModeFetchesPicturesAndFilesAndBackgroundsOnlyWhenAsked() {
-            AppPaths.G9 = DownloadMode.SiteImage;
+            AppPaths.DownloadMode = DownloadMode.SiteImage;
             Assert.Equal(new[] { "/b.png", "/f.zip" }, Download().Where(p => p.StartsWith(LinePrefixes.Downloaded)).Select(p => p.Split('：')[1]));
 
-            AppPaths.G17 = true;
+            AppPaths.BgImgInImageMode = true;
             Assert.Equal(new[] { "/c.png", "/b.png" }, Download().Where(p => p.StartsWith(LinePrefixes.Downloaded)).Select(p => p.Split('：')[1]));
         }
 
