@@ -154,7 +154,7 @@ namespace Tool.Handler {
                 var number = 0;
                 var typeName = DownloadLog.ToTypeName(typeEnum);
                 DownloadLog.ForEachTask(lists, item => {
-                    var response = HttpFetcher.Grf(item, 0);
+                    var response = HttpFetcher.Fetch(item, 0);
                     DownloadLog.Msg(report, $@"{LinePrefixes.Downloaded}{typeName}{DownloadLog.ToStatusCodeString(item)}{downTotal + ++number}/{total}：{DownloadLog.ToPathQuery(item.ObjectUrl)}");
                     return response;
                 }, typeEnum, report, (model, isParse) => { DownloadLog.Msg(report, $@"{LinePrefixes.Failed}{downTotal + ++number}/{total}：{DownloadLog.ToPathQuery(model.ObjectUrl)}"); }, isContent);

@@ -14,7 +14,7 @@ namespace Tool.Service {
         /// 请求 item 的地址；成功时把内容写入数据目录下的 down 文件夹，并记下状态码、类型、文件与 MD5。
         /// 请求未能发出时抛出异常。
         /// </summary>
-        internal static IRestResponse Grf(IDbObject item, int depth) {
+        internal static IRestResponse Fetch(IDbObject item, int depth) {
             IRestResponse response = new RestClient(item.ObjectUrl).Execute(new RestRequest(Method.GET));
             if (response.ErrorException != null) {
                 throw response.ErrorException;
