@@ -12,14 +12,14 @@ namespace Tool.DataAccess {
         /// </summary>
         internal T Get() {
             using (LiteDatabase db = ToolDb.Open()) {
-                return db.GetCollection<T>().FindById(1) ?? Sd();
+                return db.GetCollection<T>().FindById(1) ?? GetDefault();
             }
         }
 
         /// <summary>
         /// 默认值
         /// </summary>
-        internal abstract T Sd();
+        internal abstract T GetDefault();
 
         /// <summary>
         /// 保存；成功返回 1，失败返回 0
@@ -40,13 +40,13 @@ namespace Tool.DataAccess {
     /// 查找插入
     /// </summary>
     internal class InsDa : RecordDa<Inm> {
-        internal override Inm Sd() => new Inm { A = "", B = "", C = 1 };
+        internal override Inm GetDefault() => new Inm { A = "", B = "", C = 1 };
     }
 
     /// <summary>
     /// 运行程序
     /// </summary>
     internal class ProDa : RecordDa<Pro> {
-        internal override Pro Sd() => new Pro { A = "" };
+        internal override Pro GetDefault() => new Pro { A = "" };
     }
 }

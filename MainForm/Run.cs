@@ -157,9 +157,8 @@ namespace Tool.MainForm
         }
         private void llbSetDefault_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            // Restoring defaults only refills the fields from Sd. Whether that also changes the
-            // stored record depends on Sd; otherwise Save must still be pressed.
-            InitData(Da.Sd());
+            // Restoring defaults only refills the fields; Save must still be pressed to store them.
+            InitData(Da.GetDefault());
             Toast.MakeText(this, Prompts.DefaultsRestored, 500).ShowDialog();
         }
         private void btnFoeld1_Click(object sender, EventArgs e)
@@ -213,7 +212,7 @@ namespace Tool.MainForm
         }
         private void lblProg_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            InitData(DaPro.Sd());
+            InitData(DaPro.GetDefault());
             Toast.MakeText(this, Prompts.DefaultsRestored, 500).ShowDialog();
         }
 
