@@ -9,7 +9,7 @@ namespace Tool.Models
     internal class BulkOperations
     {
         internal List<FileRecord> TempUrlPathNameModels { get; set; } = new List<FileRecord>();
-        internal List<Eum> ErrorUrlModels { get; set; } = new List<Eum>();
+        internal List<ErrorUrlModel> ErrorUrlModels { get; set; } = new List<ErrorUrlModel>();
 
         /// <summary>
         /// It stays null until the caller assigns it, so invoking it unset throws.
@@ -18,6 +18,6 @@ namespace Tool.Models
 
         internal Action<List<FileRecord>> DeleteBulk { get; set; }
 
-        internal Action<List<Eum>> InsertBulkError { get; set; }
+        internal Action<List<ErrorUrlModel>> InsertBulkError { get; set; }
     }
 }

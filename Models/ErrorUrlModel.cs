@@ -3,7 +3,7 @@ namespace Tool.Models
     /// <summary>
     /// An error entry of BulkOperations; nothing reads its members yet.
     /// </summary>
-    internal class Eum
+    internal class ErrorUrlModel
     {
     }
 }
