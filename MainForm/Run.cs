@@ -68,7 +68,7 @@ namespace Tool.MainForm
             }
             return false;
         }
-        private void Sel(TextBox tbx, string t, string e)
+        private void Sel(TextBox tbx, string title, string filter)
         {
             // The dialog starts in the chosen file's folder; an empty box, or a path to no folder or
             // file (invalid characters included), falls back to FileDialogs.StartFolder.
@@ -76,9 +76,9 @@ namespace Tool.MainForm
             if (!Directory.Exists(str)) str = File.Exists(str) ? Path.GetDirectoryName(Path.GetFullPath(str)) : FileDialogs.StartFolder;
             using (OpenFileDialog openFileDialog = new OpenFileDialog())
             {
-                openFileDialog.Title = t;
+                openFileDialog.Title = title;
                 openFileDialog.InitialDirectory = Path.GetFullPath(str);
-                openFileDialog.Filter = e;
+                openFileDialog.Filter = filter;
                 openFileDialog.FilterIndex = 1;
                 openFileDialog.RestoreDirectory = true;
                 if (openFileDialog.ShowDialog() == DialogResult.OK)
