@@ -2,7 +2,6 @@ using System;
 using System.ComponentModel.DataAnnotations.Schema;
 namespace Tool.Models
 {
-    using Tool.Models;
     internal class ContentItem
     {
         public virtual Guid Id { get; set; }

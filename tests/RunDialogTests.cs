@@ -28,7 +28,7 @@ namespace Tool.Tests {
 
         [Fact]
         public void SavedPathsAndCountShowWhenReopened() {
-            string folder = TestData.Start();
+            TestData.Start();
             string words = Path.Combine(Path.GetTempPath(), "words.txt");
             string program = Path.Combine(Path.GetTempPath(), "after.bat");
             File.WriteAllText(words, "a");
